@@ -1,0 +1,38 @@
+using WComp.Util;
+using JsonWeather;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+
+namespace weatherBean
+{
+    public static class GetWeatherInfo
+    {
+
+        public static string getWeather(String lat, String lon)
+        {
+            String monUrlHtml = "http://api.openweathermap.org/data/2.5/weather?lat=" +
+                                 lat +
+                                 "&lon=" +
+                                 lon +
+                                 "&APPID=YOUR_OPENWEATHERMAP_APPID";
+            Logger.Info("Mon url :" + monUrlHtml);
+            String meteoJSON = "";
+            using (WebResponse webRes = WebRequest.Create(monUrlHtml).GetResponse())
+         
+            using (StreamReader sr = new StreamReader(webRes.GetResponseStream()))
+            {
+                meteoJSON = sr.ReadToEnd();
+
+                RootObject meteo = JsonConvert.DeserializeObject<RootObject>(meteoJSON);
+                List<JsonWeather.Weather> weath = meteo.weather;
+                DateTime time = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+                time = time.AddSeconds(meteo.sys.sunset);
+                Logger.Info("sunset = " + time);
+                return weath[0].main;
+            }
+        }
+    }
+}
