@@ -9,7 +9,7 @@ namespace SMS
     {
         public static void sendMessage(String message)
         {
-            string uri = "https://smsapi.free-mobile.fr/sendmsg?user=YOUR_USER_ID&pass=YOUR_API_KEY&msg=" + (message == null ? "" : Uri.EscapeDataString(message));
+            string uri = (Environment.GetEnvironmentVariable("SMS_API_URL") ?? "https://smsapi.free-mobile.fr") + "/sendmsg?user=YOUR_USER_ID&pass=YOUR_API_KEY&msg=" + (message == null ? "" : Uri.EscapeDataString(message));
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             request.Method = "GET";

@@ -76,7 +76,7 @@ namespace WComp.Beans
                 Logger.Info("Un tour de boucle");
                 if (outputSample != null)
                 {
-                    if (iterator <= nbEvent || nbEvent == -1)
+                    if (iterator < nbEvent || nbEvent == -1)
                         outputSample();
                     iterator++;
                 }

@@ -13,7 +13,7 @@ namespace weatherBean
 
         public static string getWeather(String lat, String lon)
         {
-            String monUrlHtml = "http://api.openweathermap.org/data/2.5/weather?lat=" +
+            String monUrlHtml = (Environment.GetEnvironmentVariable("WEATHER_API_URL") ?? "http://api.openweathermap.org") + "/data/2.5/weather?lat=" +
                                  lat +
                                  "&lon=" +
                                  lon +

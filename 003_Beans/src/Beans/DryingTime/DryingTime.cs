@@ -8,7 +8,7 @@ namespace DryingTime {
             public void DoWork()
             {
 
-                startTime = DateTime.MinValue;
+                startTime = DateTime.Now;
                 while (!_shouldStop)
                 {
                     
@@ -20,7 +20,7 @@ namespace DryingTime {
             public TimeSpan RequestStop()
             {
                 _shouldStop = true;
-                endTime= DateTime.MinValue;
+                endTime= DateTime.Now;
                 TimeSpan time= new TimeSpan(endTime.Ticks - startTime.Ticks);
 
      
