@@ -21,10 +21,12 @@ namespace Example
             sechage.StringChanged += delegate (string val) { sms.Message = val; sms.sendSMS(true); };
             sechage.PropertyChanged += delegate (bool val) { Logger.Info(val.ToString()); };
 
-            // chaque ligne lue est une mesure du capteur de linge : "true" ou "false"
+            // chaque ligne lue est une mesure du capteur de linge : "true" ou "false", toute autre ligne est ignorée
             string ligne;
+            bool mesure;
             while ((ligne = Console.ReadLine()) != null)
-                sechage.Time(bool.Parse(ligne));
+                if (bool.TryParse(ligne, out mesure))
+                    sechage.Time(mesure);
 
             foreach (object bean in new object[] { tic, meteo, sms, sechage })
             {

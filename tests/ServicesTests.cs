@@ -52,7 +52,7 @@ namespace Tests
         // Le capteur de linge : une ligne toutes les 1,1 s.
         private class Capteur : TextReader
         {
-            private string[] lignes = { "true", "false" };
+            private string[] lignes = { "", "true", "false" };
             private int i = 0;
 
             public override string ReadLine()

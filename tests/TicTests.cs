@@ -39,6 +39,13 @@ namespace Tests
             Thread.Sleep(300);
             tic.Stop();
             Assert.True(compte > arrete);
+
+            // Start pendant que l'ancien thread dort encore : une seule boucle doit tourner
+            int avant = compte;
+            tic.Start();
+            Thread.Sleep(1000);
+            tic.Stop();
+            Assert.InRange(compte - avant, 10, 22);
         }
     }
 }

@@ -27,6 +27,15 @@ namespace Tests
             Thread.Sleep(2200);
             sechage.Time(false);
             Assert.Equal(new string[] { "True", "0:0:2", "False" }, evenements);
+
+            // la propriété remise à false pendant une mesure, puis une nouvelle charge
+            evenements.Clear();
+            sechage.Time(true);
+            sechage.haveClothesProperty = false;
+            sechage.Time(true);
+            Thread.Sleep(1200);
+            sechage.Time(false);
+            Assert.Equal(new string[] { "True", "False", "True", "0:0:1", "False" }, evenements);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace WComp.Beans
 
         public void ThreadLoopMethod()
         {
-            while (run)
+            while (run && t == Thread.CurrentThread)
             {
 
                 Thread.Sleep(sleepVal);

@@ -30,15 +30,16 @@ namespace WComp.Beans {
             TimeSpan time;
         if (haveClothes.Equals(false) && arg.Equals(true)) {
             haveClothes = arg;
+            // un thread ne tourne qu'une fois : on arrête la mesure en cours, puis une nouvelle paire pour cette charge
+            calculTime.RequestStop();
+            calculTime = new DryingTime.CalculateTimeThread();
+            calculThread = new Thread(calculTime.DoWork);
             calculThread.Start();
             FireBoolEvent(haveClothes);
         }
         if ( haveClothes.Equals(true) && arg.Equals(false)) {
             time= calculTime.RequestStop();
             FireStringEvent(time.Hours+":"+time.Minutes+":"+time.Seconds);
-            // un thread ne tourne qu'une fois : une nouvelle paire pour la prochaine charge
-            calculTime = new DryingTime.CalculateTimeThread();
-            calculThread = new Thread(calculTime.DoWork);
             haveClothes = arg;
             FireBoolEvent(haveClothes);
         }
