@@ -24,7 +24,7 @@ namespace SMS
                     Logger.Info("Ok C'est bon tout est envoye");
                 }
             }
-            catch(WebException e)
+            catch(WebException)
             {
                 //if sendings failed
                 Logger.Info("Erreur d'envoi SMS");

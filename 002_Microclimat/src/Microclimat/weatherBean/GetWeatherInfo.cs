@@ -2,7 +2,6 @@ using WComp.Util;
 using JsonWeather;
 using Newtonsoft.Json;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 
@@ -27,11 +26,10 @@ namespace weatherBean
                 meteoJSON = sr.ReadToEnd();
 
                 RootObject meteo = JsonConvert.DeserializeObject<RootObject>(meteoJSON);
-                List<JsonWeather.Weather> weath = meteo.weather;
-                DateTime time = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+                DateTime time = DateTime.UnixEpoch;
                 time = time.AddSeconds(meteo.sys.sunset);
                 Logger.Info("sunset = " + time);
-                return weath[0].main;
+                return meteo.weather[0].main;
             }
         }
     }
