@@ -51,12 +51,12 @@ namespace WComp.Beans {
         public event BoolValueEventHandler PropertyChanged;
         public delegate void StringValueEventHandler(string val);
         public event StringValueEventHandler StringChanged;
-        private void FireBoolEvent(bool i) {
-            if (PropertyChanged != null) PropertyChanged(i);
+        private void FireBoolEvent(bool val) {
+            if (PropertyChanged != null) PropertyChanged(val);
         }
 
-        private void FireStringEvent(string i) {
-            if (StringChanged != null) StringChanged(i);
+        private void FireStringEvent(string val) {
+            if (StringChanged != null) StringChanged(val);
         }
     }
 
